@@ -6,8 +6,6 @@ using System.Windows.Forms.Design;
 using System.Collections.Generic;
 using System.IO;
 
-using alnolio.Utils;
-using alnolio.MicrosoftCryptoApi;
 using Microsoft.WindowsMobile.Status;
 
 namespace alnolio
@@ -1185,7 +1183,7 @@ namespace alnolio
                         // The folder holding Theme.txt is stored so the theme's other files can be
                         // found relative to it; it is added after the count check so it does not
                         // count toward the seven keys.
-                        themePassed["rootThemeDir"] = dir.Substring(0, dir.LastIndexOf("\\"));
+                        themePassed["rootThemeDir"] = Path.GetDirectoryName(dir);
 
                         if (XmlManagement.AddTheme(themePassed))
                         {
@@ -1200,7 +1198,7 @@ namespace alnolio
                     if (this.openFileDialogTheme.ShowDialog() != DialogResult.Cancel)
                     {
                         dir = this.openFileDialogTheme.FileName;
-                        String[] dirSplit = dir.Split("\\".ToCharArray());
+                        String[] dirSplit = { Path.GetFileName(dir) };
                         // The display name is the file name with its last four characters removed,
                         // assuming a ".wav"-style extension; for "Ring.wav" the name is "Ring". A
                         // name shorter than four characters would make Remove throw.
@@ -1215,7 +1213,7 @@ namespace alnolio
                     if (this.openFileDialogTheme.ShowDialog() != DialogResult.Cancel)
                     {
                         dir = this.openFileDialogTheme.FileName;
-                        String[] dirSplit = dir.Split("\\".ToCharArray());
+                        String[] dirSplit = { Path.GetFileName(dir) };
                         XmlManagement.AddLang(dirSplit[dirSplit.Length - 1], dir);
                         // The list shows the language name read back from the copy under the
                         // languages path, not the file name, so AddLang must have copied the file

@@ -258,12 +258,26 @@ namespace alnolio
             }
             else
             {
-                Thread tempthread = new Thread(readThreadLineChangeEvent);
+                tempthread = new Thread(readThreadLineChangeEvent);
                 tempthread.Start(); 
                 return true;
             }
             
 
+        }
+
+        /// <summary>
+        /// The reader thread started by InizializeDll
+        /// </summary>
+        static Thread tempthread;
+
+        /// <summary>
+        /// After shutDownDLL: serves the reader thread's last Invoke until it ends.
+        /// </summary>
+        public static void WaitReaderEnd()
+        {
+            while (tempthread != null && !tempthread.Join(10))
+                Application.DoEvents();
         }
 
         /// <summary>
@@ -561,19 +575,19 @@ namespace alnolio
                 case 3:
                     tempResultado.CallStatus = Configuration.GetLanguageString("DLLHuNormal");
                     break;
-                case 4:
+                case 5:
                     tempResultado.CallStatus = Configuration.GetLanguageString("DLLHuReject");
                     break;
-                case 5:
+                case 6:
                     tempResultado.CallStatus = Configuration.GetLanguageString("DLLHuPickup");
                     break;
-                case 6:
+                case 7:
                     tempResultado.CallStatus = Configuration.GetLanguageString("DLLHuForwarded");
                     break;
-                case 7:
+                case 8:
                     tempResultado.CallStatus = Configuration.GetLanguageString("DLLHuBusy");
                     break;
-                case 8:
+                case 9:
                     tempResultado.CallStatus = Configuration.GetLanguageString("DDLHuNoAnsewer");
                     break;
                 case 10:

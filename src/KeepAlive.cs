@@ -3,7 +3,6 @@ using alnolio;
 using System.Windows.Forms;
 using Microsoft.WindowsMobile.PocketOutlook;
 using System.Threading;
-using Microsoft.WindowsCE.Forms;
 using Microsoft.WindowsMobile.Status;
 
 namespace alnolio

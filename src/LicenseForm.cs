@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using alnolio.Properties;
-using Microsoft.WindowsCE.Forms;
 
 namespace alnolio
 {

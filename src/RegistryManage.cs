@@ -21,7 +21,7 @@ namespace alnolio
 
             // CreateSubKey opens the key if it already exists, so the first write also creates the
             // key.
-            key = key.CreateSubKey(MainRegkey);
+            key = key.CreateSubKey(MainRegkey.TrimStart('\\'));
 
             // These names are stored as registry integers and every other name as a string. The
             // value must parse as an int, or int.Parse throws before anything is written.
@@ -45,7 +45,7 @@ namespace alnolio
         {
             RegistryKey key = Registry.LocalMachine;
 
-            key = key.OpenSubKey(keyIn);
+            key = key.OpenSubKey(keyIn.TrimStart('\\'));
 
             string val = key.GetValue(keyName).ToString();
             key.Close();
@@ -58,7 +58,7 @@ namespace alnolio
 
             Dictionary<string, string> values = new Dictionary<string, string>();
             RegistryKey key = Registry.LocalMachine;
-            key = key.OpenSubKey(keyIn);
+            key = key.OpenSubKey(keyIn.TrimStart('\\'));
             // Reads only the values of this key, not its subkeys. Value names within one key are
             // unique, so Add does not meet duplicates.
             foreach (string subKey in key.GetValueNames())
