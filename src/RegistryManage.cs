@@ -21,6 +21,7 @@ namespace alnolio
 
             // CreateSubKey opens the key if it already exists, so the first write also creates the
             // key.
+            // Without the leading backslash, which Mono's registry refuses.
             key = key.CreateSubKey(MainRegkey.TrimStart('\\'));
 
             // These names are stored as registry integers and every other name as a string. The
