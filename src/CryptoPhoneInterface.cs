@@ -196,7 +196,7 @@ namespace alnolio
             labelStatus.Text = callStatus.CallStatus;
             SetGreenButton(callStatus.GreenButton);
             _callSecure = callStatus.CallSecure;
-            picturePadlock.Image = ThemeImage(_callSecure == CallSecurityEnum.Secure ? "padlockclose" : "padlockopen");
+            ShowPadlock();
         }
 
         private void SetGreenButton(GreenButtonFunction function)
@@ -324,6 +324,14 @@ namespace alnolio
             ChangeColorControls.ResizeChangeColorFormControls(this.Controls);
             pictureCall.Image = ThemeImage("call");
             pictureHangUp.Image = ThemeImage("hangup");
+            ShowPadlock();
+        }
+
+        /// <summary>
+        /// Lucchetto chiuso per una chiamata sicura, aperto altrimenti
+        /// </summary>
+        private void ShowPadlock()
+        {
             picturePadlock.Image = ThemeImage(_callSecure == CallSecurityEnum.Secure ? "padlockclose" : "padlockopen");
         }
 
