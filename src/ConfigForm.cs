@@ -1238,9 +1238,8 @@ namespace alnolio
                     if (MessageBox.Show(Configuration.GetLanguageString("ResetSound"), Configuration.GetLanguageString("Reset"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                     {
                         XmlManagement.WriteXMLElement(XmlManagement.queryStruct.querySoundWaveSelected, _DefaultValues.ring, Configuration.ConfigFile);
+                        XmlManagement.WriteXMLElement(XmlManagement.queryStruct.queryAudioMute, _DefaultValues.mute.ToString(), Configuration.ConfigFile);
                         this.listBoxSounds.SelectedItem = _DefaultValues.ring;
-                        // Only the selected ringtone is written here; the mute default changes
-                        // only the checkbox, not the stored mute setting.
                         this.checkBoxMuteAudio.Checked = _DefaultValues.mute;
 
                         CryptoPhoneInterface.SetSound();

@@ -23,9 +23,8 @@ namespace alnolio
         /// </summary>
         public static void ChangeIODevice(string inputItemSelected,string outputItemSelected)
         {
-            // Only one choice is written per call: the output choice is checked only when the
-            // input choice equals the current input description, which SetAvailableDevices fills
-            // in.
+            // Each choice that differs from the current device description, which
+            // SetAvailableDevices fills in, is written.
             if (inputItemSelected != Configuration.DeviceSelected.inputDeviceSelected.deviceDescription)
             {
                 foreach (devicesIO i in Configuration.DevicesInfo)
@@ -35,7 +34,6 @@ namespace alnolio
                     if(i.deviceDescription == inputItemSelected) RegistryManage.SetRegKey("inputDeviceId", i.deviceID.ToString());
                 }
             }
-            else
                 if(outputItemSelected != Configuration.DeviceSelected.outputDeviceSelected.deviceDescription)
                 {
                     foreach (devicesIO i in Configuration.DevicesInfo)

@@ -78,6 +78,12 @@ namespace alnolio.Tests
             Assert.Equal(Ui.Text("CantRemoveSelectedLang"), Ui.LastMessage);
             Ui.Click(form, "buttonDefSound");
             Assert.Equal("RingRing", Configuration.RingWaveSelected[Configuration.ringtoneParams.Name]);
+            Assert.Equal("True", Setting(XmlManagement.queryStruct.queryAudioMute));
+            Ui.Line("ring 5559876");
+            Assert.True(Ui.WaitFor(() => Ui.Status() == "Giulia Bianchi 5559876"));
+            Assert.Null(Ui.Get<Ringtone>(typeof(ExternalDllManager), "playRingTone"));
+            Ui.Line("hangup");
+            Assert.True(Ui.WaitFor(() => Ui.LastMessage != null && Ui.LastMessage.StartsWith(Ui.Text("NotAnswerMessage"))));
             Select(form, "listBoxSounds", "Bell");
             Ui.Click(form, "button2");
             Assert.DoesNotContain("Bell", Items(form, "listBoxSounds"));
@@ -207,9 +213,12 @@ namespace alnolio.Tests
             Assert.Equal("Built-in microphone", Ui.Run(() => Ui.Get<ListBox>(form, "listBoxInput").SelectedItem));
 
             Select(form, "listBoxInput", "Headset microphone");
+            Select(form, "listBoxOutput", "Loudspeaker");
             Ui.Click(form, "buttonOkDevice");
             Assert.Equal("1", RegistryManage.GetRegKey(RegistryManage.MainRegkey, "inputDeviceId"));
+            Assert.Equal("1", RegistryManage.GetRegKey(RegistryManage.MainRegkey, "outputDeviceId"));
             RegistryManage.SetRegKey("inputDeviceId", "0");
+            RegistryManage.SetRegKey("outputDeviceId", "0");
         }
 
         [Fact]
