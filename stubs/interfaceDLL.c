@@ -45,7 +45,6 @@ static int cur_status;           /* 0 before any */
 static int secure;               /* the current call is secure */
 static int asked_secure = 1;     /* what makeConnection asked for */
 static char caller[255];         /* last caller's number */
-static char dialled[255];        /* last number the program dialled */
 static int started;
 
 /* Step queue: a status code to report or a disconnect mode to signal. */
@@ -244,8 +243,8 @@ int shutDownDLL(void)
 
 int makeConnection(const char *number, int securityState)
 {
+    (void)number;
     pthread_mutex_lock(&lock);
-    snprintf(dialled, sizeof dialled, "%s", number ? number : "");
     asked_secure = securityState != 0;
     secure = asked_secure;
     pthread_mutex_unlock(&lock);
