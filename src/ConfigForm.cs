@@ -1143,10 +1143,11 @@ namespace alnolio
                         String line;
                         while ((line = sr.ReadLine()) != null)
                         {
-                            // A line with no '=' splits into one element; that is harmless for
-                            // unknown keys, but a known key with no value makes lineSplit[1]
-                            // throw. Values that themselves contain '=' are cut at the first '='.
+                            // A line with no '=' is skipped, so a known key without a value
+                            // counts as missing. Values that themselves contain '=' are cut at the
+                            // first '='.
                             String[] lineSplit = line.Split("=".ToCharArray());
+                            if (lineSplit.Length < 2) continue;
                             switch (lineSplit[0])
                             {
                                 case "Name":
@@ -1172,9 +1173,10 @@ namespace alnolio
                                     break;
                             }
                         }
+                        sr.Close();
                         // Seven distinct keys must all be present; duplicate lines overwrite a key
                         // rather than adding one, and a missing key leaves the count short, so the
-                        // file is rejected. The file is left open on this early return.
+                        // file is rejected.
                         if (themePassed.Count != 7)
                         {
                             MessageBox.Show(Configuration.GetLanguageString("InvalidThemeConfigFile"), Configuration.GetLanguageString("Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -1459,8 +1461,7 @@ namespace alnolio
 
             if (this.listBoxSounds.SelectedItem.ToString() == Configuration.RingWaveSelected[Configuration.ringtoneParams.Name])
             {
-                // This reuses the language message key for the ringtone case.
-                MessageBox.Show(Configuration.GetLanguageString("CantRemoveSelectedLang"), Configuration.GetLanguageString("Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(Configuration.GetLanguageString("CantRemoveSelectedRing"), Configuration.GetLanguageString("Warning"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 return;
             }
 

@@ -64,9 +64,9 @@ namespace alnolio
                         deviceRead.deviceName = deviceName.inputDevice;
                         deviceRead.deviceDescription = i.Value;
 
-                        // Only the last character of the key is taken as the index, so
-                        // "inputDeviceName_3" pairs with "inputDeviceID_3".
-                        string deviceNumber = i.Key.Substring(i.Key.Length - 1, 1);
+                        // The index follows "inputDeviceName_", so "inputDeviceName_12" pairs
+                        // with "inputDeviceID_12".
+                        string deviceNumber = i.Key.Substring(16);
 
                         try
                         {
@@ -99,7 +99,7 @@ namespace alnolio
                         device.deviceName = deviceName.outputDevice;
                         device.deviceDescription = i.Value;
 
-                        string deviceNumber = i.Key.Substring(i.Key.Length - 1, 1);
+                        string deviceNumber = i.Key.Substring(17);
 
                         try
                         {

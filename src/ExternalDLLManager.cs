@@ -505,7 +505,8 @@ namespace alnolio
         #region nuevo manejo cancelar
         /// <summary>
         /// Runs on its own thread. Each wait lasts at most 2,000,000 ms, about 33 minutes. Every
-        /// return is handed to the UI thread with Invoke, which blocks until the handler finishes.
+        /// signalled event is handed to the UI thread with Invoke, which blocks until the handler
+        /// finishes; a wait that runs out hands on nothing.
         /// </summary>
         private static void readThreadLineChangeEvent()
         {
@@ -521,13 +522,13 @@ namespace alnolio
                     2000000); // time-out interval in milliseconds
 
                 // WaitForMultipleObjects returns the index of the signalled handle. 0 to 2 are the
-                // activity, proceeding and disconnected events; any other return value goes to
-                // HangupMotivation.
+                // activity, proceeding and disconnected events; 3 to 15 are the disconnect reasons
+                // of HangupMotivation. A timeout (0x102) or a failed wait is no line event.
                 if (_lastEventAppared <= 2)
                 {
                     CryptoPhoneInterface.Instance.Invoke(new EventHandler(GetStatusCall));
                 }
-                else
+                else if (_lastEventAppared < _someEvents.Length)
                 {
                     CryptoPhoneInterface.Instance.Invoke(new EventHandler(HangupMotivation));
                 }

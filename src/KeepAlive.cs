@@ -12,6 +12,8 @@ namespace alnolio
 		#region properties
 		//Touch alive status
 		private static bool _touchAlive;
+		//The last keep-alive thread started
+		private static Thread _touchThread;
 		#endregion
 
 		private KeepAlive()
@@ -33,7 +35,8 @@ namespace alnolio
 		private static void LiveHere()
 		{
 
-			while (TouchAlive)
+			// A thread that StartTouch has replaced ends at its next turn
+			while (TouchAlive && _touchThread == Thread.CurrentThread)
 			{
 				PressKey();
 				Thread.Sleep(10000);
@@ -67,6 +70,7 @@ namespace alnolio
 			{
 				_touchAlive = true;
 				Thread touchKeepAliveThread = new Thread(new ThreadStart(LiveHere));
+				_touchThread = touchKeepAliveThread;
 				touchKeepAliveThread.Start();
 			}
 		}

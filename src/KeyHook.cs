@@ -96,35 +96,36 @@ namespace alnolio
         }
 
         /// <summary>
-        /// The first callback for a key places the call or hangs up, and the next one only resets
-        /// the counter. A press reaches the hook as a down and an up event, so each press acts
-        /// once. Both keys share one counter.
+        /// The first key-down places the call or hangs up; further downs (auto-repeat) do nothing
+        /// until the key-up resets the counter, so each press acts once. Both keys share one
+        /// counter.
         /// </summary>
         protected virtual void OnHookEvent(HookEventArgs hookArgs, KeyBoardInfo keyBoardInfo)
         {
             if (HookEvent != null)
                 HookEvent();
+            bool keyDown = hookArgs.wParam.ToInt32() == 0x100; // WM_KEYDOWN, else WM_KEYUP
 
               switch (keyBoardInfo.vkCode)
               {
                   case 114://car phone key
-                      if (eventRaised == 0)
+                      if (eventRaised == 0 && keyDown)
                       {
                           CryptoPhoneInterface.Instance.Call(null, null);
                           eventRaised++;
                       }
-                      else
+                      else if (!keyDown)
                       {
                           eventRaised = 0;
                       }
                       break;
                   case 115:
-                      if (eventRaised == 0)
+                      if (eventRaised == 0 && keyDown)
                       {
                           CryptoPhoneInterface.Instance.HangUp(null, null);
                           eventRaised++;
                       }
-                      else {
+                      else if (!keyDown) {
                           eventRaised = 0;
                       }
                       break;
@@ -148,7 +149,7 @@ namespace alnolio
             // A negative code must go straight to the next hook without being handled here.
             if (code < 0)    // do not process message 
             {
-                nextHookidx = CallNextHookEx(hookDeleg, code, wParam, lParam);    
+                nextHookidx = CallNextHookEx(hHook, code, wParam, lParam);    
                 return nextHookidx;    
             }
             
@@ -167,7 +168,7 @@ namespace alnolio
               if ((keystruct.vkCode == 114) || (keystruct.vkCode == 115))
                  return -1;
               else
-                 nextHookidx = CallNextHookEx(hookDeleg, code, wParam, lParam);        		
+                 nextHookidx = CallNextHookEx(hHook, code, wParam, lParam);        		
           
             return nextHookidx;
         }
@@ -182,7 +183,7 @@ namespace alnolio
         private static extern IntPtr GetModuleHandle(string mod);
 
         [DllImport("coredll.dll")]
-        private static extern int CallNextHookEx(HookProc hhk, int nCode, IntPtr wParam, IntPtr lParam); 
+        private static extern int CallNextHookEx(int hhk, int nCode, IntPtr wParam, IntPtr lParam); 
 
         [DllImport("coredll.dll")]
         private static extern int GetCurrentThreadId();

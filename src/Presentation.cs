@@ -56,8 +56,8 @@ namespace alnolio
             // file throws here and the form never opens.
             pictureUseCall.Image = new Bitmap(Configuration.RootPathImages + "call_" + Configuration.ThemeSelected + Configuration.Extension);
                 pictureUseHangUp.Image = new Bitmap(Configuration.RootPathImages + "hangup_" + Configuration.ThemeSelected + Configuration.Extension);
-                pictureUsePadLockClose.Image = new Bitmap(Configuration.RootPathImages + "padlockopen_" + Configuration.ThemeSelected + Configuration.Extension);
-                pictureUsePadLockOpen.Image = new Bitmap(Configuration.RootPathImages + "padlockclose_" + Configuration.ThemeSelected + Configuration.Extension);
+                pictureUsePadLockClose.Image = new Bitmap(Configuration.RootPathImages + "padlockclose_" + Configuration.ThemeSelected + Configuration.Extension);
+                pictureUsePadLockOpen.Image = new Bitmap(Configuration.RootPathImages + "padlockopen_" + Configuration.ThemeSelected + Configuration.Extension);
             // This must follow InitializeComponent and the image loads, because it resizes and
             // recolours controls that must already exist.
             this.ResizeForm();
@@ -101,6 +101,13 @@ namespace alnolio
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            // The four icons loaded from files in the constructor; Dispose runs again when
+            // Closing calls Close.
+            if (disposing)
+            {
+                foreach (PictureBox picture in new PictureBox[] { pictureUseCall, pictureUseHangUp, pictureUsePadLockClose, pictureUsePadLockOpen })
+                    if (picture.Image != null) picture.Image.Dispose();
             }
             base.Dispose(disposing);
         }

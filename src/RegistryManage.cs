@@ -26,16 +26,21 @@ namespace alnolio
 
             // These names are stored as registry integers and every other name as a string. The
             // value must parse as an int, or int.Parse throws before anything is written.
-            if (keyName == "autoAnswer" || keyName == "handshakeTime" || keyName == "inputDeviceId" || keyName == "killCprog" || keyName == "lineId" || keyName == "maxPac" || keyName == "outputDeviceId" || keyName == "pacTimeout" || keyName == "lagTollerance")
+            try
             {
-                key.SetValue(keyName, int.Parse(value));
+                if (keyName == "autoAnswer" || keyName == "handshakeTime" || keyName == "inputDeviceId" || keyName == "killCprog" || keyName == "lineId" || keyName == "maxPac" || keyName == "outputDeviceId" || keyName == "pacTimeout" || keyName == "lagTollerance")
+                {
+                    key.SetValue(keyName, int.Parse(value));
+                }
+                else
+                {
+                    key.SetValue(keyName, value);
+                }
             }
-            else
+            finally
             {
-                key.SetValue(keyName, value);
+                key.Close();
             }
-
-            key.Close();
         }
 
         /// <summary>
@@ -66,6 +71,7 @@ namespace alnolio
             {
                 values.Add(subKey, key.GetValue(subKey).ToString());
             }
+            key.Close();
             return (values);
         }
     }

@@ -184,14 +184,13 @@ int UnhookWindowsHookEx(int id)
     return found;
 }
 
-/* The caller passes its own hook procedure (not the hook id): call the hook
-   installed before that one. */
-int CallNextHookEx(void *proc, int code, intptr_t wParam, void *lParam)
+/* The caller passes its own hook id: call the hook installed before that one. */
+int CallNextHookEx(int id, int code, intptr_t wParam, void *lParam)
 {
     HookProc next = NULL;
     pthread_mutex_lock(&hook_lock);
     for (int i = hook_count - 1; i >= 0; i--)
-        if ((void *)hooks[i].proc == proc) {
+        if (hooks[i].id == id) {
             if (i > 0)
                 next = hooks[i - 1].proc;
             break;

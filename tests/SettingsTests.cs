@@ -75,7 +75,7 @@ namespace alnolio.Tests
 
             form = Settings(0);
             Ui.Click(form, "button2");
-            Assert.Equal(Ui.Text("CantRemoveSelectedLang"), Ui.LastMessage);
+            Assert.Equal(Ui.Text("CantRemoveSelectedRing"), Ui.LastMessage);
             Ui.Click(form, "buttonDefSound");
             Assert.Equal("RingRing", Configuration.RingWaveSelected[Configuration.ringtoneParams.Name]);
             Assert.Equal("True", Setting(XmlManagement.queryStruct.queryAudioMute));
