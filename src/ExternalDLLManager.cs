@@ -84,7 +84,7 @@ namespace alnolio
         public static extern int getIMSItoReg();
 
         //nuevo manejo de cancelar
-        static IntPtr[] _someEvents = new IntPtr[16];
+        static IntPtr[] _lineEvents = new IntPtr[16];
         /// <summary>
         /// Becomes false on an incoming call (20040) and stays false until MakeCall, InizializeDll
         /// or the CallAnswerState setter makes it true. A disconnect while it is false raises the
@@ -131,84 +131,84 @@ namespace alnolio
             // means updating both methods. The events are named, so CreateEvent on a name that
             // already exists returns that same object. Index 0 is manual-reset and stays signalled
             // until reset; the others are auto-reset and clear when the wait returns.
-            _someEvents[0] = WrappingCoreDll.CreateEvent(
+            _lineEvents[0] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 true, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_LINE_ACTIVITY_EVENT"); // address of event-object name
-            _someEvents[1] = WrappingCoreDll.CreateEvent(
+            _lineEvents[1] = WrappingCoreDll.CreateEvent(
                0, // address of security structure
                false, // flag for manual-reset event
                false, // flag for initial state
                "ORD_proceedingE"); // address of event-object name
-            _someEvents[2] = WrappingCoreDll.CreateEvent(
+            _lineEvents[2] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_dissconectedE"); // address of event-object name
-            _someEvents[3] = WrappingCoreDll.CreateEvent(
+            _lineEvents[3] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_LINEDISCONNECTMODE_NORMAL"); // address of event-object name              
-            _someEvents[4] = WrappingCoreDll.CreateEvent(
+            _lineEvents[4] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_LINEDISCONNECTMODE_UNKNOWN"); // address of event-object name              
-            _someEvents[5] = WrappingCoreDll.CreateEvent(
+            _lineEvents[5] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_LINEDISCONNECTMODE_REJECT"); // address of event-object name                 
-            _someEvents[6] = WrappingCoreDll.CreateEvent(
+            _lineEvents[6] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_LINEDISCONNECTMODE_PICKUP"); // address of event-object name
-            _someEvents[7] = WrappingCoreDll.CreateEvent(
+            _lineEvents[7] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_LINEDISCONNECTMODE_FORWARDED"); // address of event-object name
-            _someEvents[8] = WrappingCoreDll.CreateEvent(
+            _lineEvents[8] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_LINEDISCONNECTMODE_BUSY"); // address of event-object name
-            _someEvents[9] = WrappingCoreDll.CreateEvent(
+            _lineEvents[9] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_LINEDISCONNECTMODE_NOANSWER"); // address of event-object name                  
-            _someEvents[10] = WrappingCoreDll.CreateEvent(
+            _lineEvents[10] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_LINEDISCONNECTMODE_BADADDRESS"); // address of event-object name
-            _someEvents[11] = WrappingCoreDll.CreateEvent(
+            _lineEvents[11] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_LINEDISCONNECTMODE_UNREACHABLE"); // address of event-object name  
-            _someEvents[12] = WrappingCoreDll.CreateEvent(
+            _lineEvents[12] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_LINEDISCONNECTMODE_CONGESTION"); // address of event-object name
-            _someEvents[13] = WrappingCoreDll.CreateEvent(
+            _lineEvents[13] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_LINEDISCONNECTMODE_UNAVAIL"); // address of event-object name
 
-            _someEvents[14] = WrappingCoreDll.CreateEvent(
+            _lineEvents[14] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
                 "ORD_LINEDISCONNECTMODE_INCOMPATIBLE"); // address of event-object name
 
-            _someEvents[15] = WrappingCoreDll.CreateEvent(
+            _lineEvents[15] = WrappingCoreDll.CreateEvent(
                 0, // address of security structure
                 false, // flag for manual-reset event
                 false, // flag for initial state
@@ -258,8 +258,8 @@ namespace alnolio
             }
             else
             {
-                tempthread = new Thread(readThreadLineChangeEvent);
-                tempthread.Start(); 
+                _readerThread = new Thread(readThreadLineChangeEvent);
+                _readerThread.Start(); 
                 return true;
             }
             
@@ -269,14 +269,14 @@ namespace alnolio
         /// <summary>
         /// The reader thread started by InizializeDll
         /// </summary>
-        static Thread tempthread;
+        static Thread _readerThread;
 
         /// <summary>
         /// After shutDownDLL: serves the reader thread's last Invoke until it ends.
         /// </summary>
         public static void WaitReaderEnd()
         {
-            while (tempthread != null && !tempthread.Join(10))
+            while (_readerThread != null && !_readerThread.Join(10))
                 Application.DoEvents();
         }
 
@@ -516,8 +516,8 @@ namespace alnolio
             {                
 
                 _lastEventAppared =WrappingCoreDll.WaitForMultipleObjects(
-                    (uint)_someEvents.Length, // number of handles in array
-                    _someEvents, // address of array of event handles
+                    (uint)_lineEvents.Length, // number of handles in array
+                    _lineEvents, // address of array of event handles
                     false, // flag for wait option
                     2000000); // time-out interval in milliseconds
 
@@ -528,7 +528,7 @@ namespace alnolio
                 {
                     CryptoPhoneInterface.Instance.Invoke(new EventHandler(GetStatusCall));
                 }
-                else if (_lastEventAppared < _someEvents.Length)
+                else if (_lastEventAppared < _lineEvents.Length)
                 {
                     CryptoPhoneInterface.Instance.Invoke(new EventHandler(HangupMotivation));
                 }

@@ -221,7 +221,7 @@ namespace alnolio.Tests
         {
             CryptoPhoneInterface window = Dial("5550505");
             Assert.True(Ui.Shown("DLLCalling"));
-            Thread reader = Ui.Get<Thread>(typeof(ExternalDllManager), "tempthread");
+            Thread reader = Ui.Get<Thread>(typeof(ExternalDllManager), "_readerThread");
             Configuration.ClearHistoryOnExit = true;
 
             Ui.Run(() => Ui.Get<MenuItem>(window, "menuItemExit").PerformClick());
