@@ -975,9 +975,8 @@ namespace alnolio
                 // On the square screen types the tab control's top and height are scaled by
                 // 214/294 (a top of 294 becomes 214), then 8 more pixels come off the height so
                 // the page fits above the menu bar; integer division truncates.
-                tabConfig.Top = (Int32)(tabConfig.Top * 214 / 294);
-                tabConfig.Width =(Int32)(tabConfig.Width);
-                tabConfig.Height = (Int32)(tabConfig.Height * 214 / 294)-8;
+                tabConfig.Top = tabConfig.Top * 214 / 294;
+                tabConfig.Height = tabConfig.Height * 214 / 294 - 8;
                 // Each call builds a new Font one point smaller, so this block must run once per
                 // form; running it again would keep shrinking the text.
                 tabConfig.Font = new System.Drawing.Font(tabConfig.Font.Name, tabConfig.Font.Size-1, tabConfig.Font.Style);
@@ -1200,7 +1199,7 @@ namespace alnolio
                     if (this.openFileDialogTheme.ShowDialog() != DialogResult.Cancel)
                     {
                         dir = this.openFileDialogTheme.FileName;
-                        String[] dirSplit = { Path.GetFileName(dir) };
+                        String[] dirSplit = dir.Split(Path.DirectorySeparatorChar);
                         // The display name is the file name with its last four characters removed,
                         // assuming a ".wav"-style extension; for "Ring.wav" the name is "Ring". A
                         // name shorter than four characters would make Remove throw.
@@ -1215,7 +1214,7 @@ namespace alnolio
                     if (this.openFileDialogTheme.ShowDialog() != DialogResult.Cancel)
                     {
                         dir = this.openFileDialogTheme.FileName;
-                        String[] dirSplit = { Path.GetFileName(dir) };
+                        String[] dirSplit = dir.Split(Path.DirectorySeparatorChar);
                         XmlManagement.AddLang(dirSplit[dirSplit.Length - 1], dir);
                         // The list shows the language name read back from the copy under the
                         // languages path, not the file name, so AddLang must have copied the file

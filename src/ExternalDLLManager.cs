@@ -302,7 +302,7 @@ namespace alnolio
         /// <summary>
         /// The DLL's current code is read fresh, so which of events 0 to 2 fired makes no
         /// difference. A code equal to the last one is dropped. The exception is 20042 while
-        /// _lastSecureStatus casts to 0, which polls the security state again.
+        /// _lastSecureStatus is Insecure, which polls the security state again.
         /// </summary>
         private static void GetStatusCall(object sender, EventArgs e)
         {
@@ -327,7 +327,7 @@ namespace alnolio
                 }
             }
             if (_lastMessage != tempResultado.CodeStatus || 
-                (tempResultado.CodeStatus == 20042 && ((int)_lastSecureStatus == 0)))
+                (tempResultado.CodeStatus == 20042 && _lastSecureStatus == CryptoPhoneInterface.CallSecurityEnum.Insecure))
             {
                 // Any status other than 20040 ends the ringing, whether the call was answered,
                 // rejected or dropped.
@@ -354,7 +354,7 @@ namespace alnolio
                         // Marks the call as unanswered. A disconnect before the flag is set back
                         // shows the missed-call popup.
                         _callAnswerState = false;
-                        ((Control)CryptoPhoneInterface.Instance).Show();
+                        CryptoPhoneInterface.Instance.Show();
                         Contact contact = SystemState.PhoneIncomingCallerContact;
                         XmlManagement.CallHistoryInformation tempHistory=new XmlManagement.CallHistoryInformation();
                         unsafe
@@ -496,7 +496,7 @@ namespace alnolio
                 // alone.
                 tempResultado.CodeStatus = 999999;                
             }
-            if (((int)tempResultado.CodeStatus)!=999999)
+            if (tempResultado.CodeStatus!=999999)
             CryptoPhoneInterface.Instance.ChangeInformationLabel(tempResultado);
             
         }

@@ -69,9 +69,8 @@ namespace alnolio
 			if (!_touchAlive)
 			{
 				_touchAlive = true;
-				Thread touchKeepAliveThread = new Thread(new ThreadStart(LiveHere));
-				_touchThread = touchKeepAliveThread;
-				touchKeepAliveThread.Start();
+				_touchThread = new Thread(new ThreadStart(LiveHere));
+				_touchThread.Start();
 			}
 		}
 

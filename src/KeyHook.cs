@@ -141,7 +141,6 @@ namespace alnolio
         /// </summary>
         private int HookProcedure(int code, IntPtr wParam, IntPtr lParam)
         {
-            int nextHookidx;
             // The struct is read from lParam before code is checked, so it is also read for events
             // that are only passed along.
             KBDLLHOOKSTRUCT keystruct = (KBDLLHOOKSTRUCT)Marshal.PtrToStructure(lParam, typeof(KBDLLHOOKSTRUCT));
@@ -149,8 +148,7 @@ namespace alnolio
             // A negative code must go straight to the next hook without being handled here.
             if (code < 0)    // do not process message 
             {
-                nextHookidx = CallNextHookEx(hHook, code, wParam, lParam);    
-                return nextHookidx;    
+                return CallNextHookEx(hHook, code, wParam, lParam);
             }
             
               HookEventArgs hookArgs = new HookEventArgs();
@@ -168,9 +166,7 @@ namespace alnolio
               if ((keystruct.vkCode == 114) || (keystruct.vkCode == 115))
                  return -1;
               else
-                 nextHookidx = CallNextHookEx(hHook, code, wParam, lParam);        		
-          
-            return nextHookidx;
+                 return CallNextHookEx(hHook, code, wParam, lParam);
         }
 
         [DllImport("coredll.dll", EntryPoint = "LoadLibraryW", SetLastError = true)]

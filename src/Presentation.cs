@@ -76,7 +76,6 @@ namespace alnolio
                 // Multiply before dividing: 214 / 294 alone is 0 in integer math. The form's full
                 // height of 294 becomes 294 * 214 / 294 - 8 = 206, and a Top of 0 stays 0.
                 tabPres.Top = tabPres.Top * 214 / 294;
-                tabPres.Width = tabPres.Width;
                 tabPres.Height = tabPres.Height * 214 / 294 - 8;
                 // Every tab header and page inherits this font, so the square layout is one point
                 // smaller throughout.
