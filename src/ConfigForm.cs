@@ -78,8 +78,8 @@ namespace alnolio
         private System.Windows.Forms.ListBox listBoxSounds;
         private System.Windows.Forms.Label labelTitleSounds;
         private System.Windows.Forms.Button buttonPreviewSound;
-        private System.Windows.Forms.Button button2;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button buttonRemoveSound;
+        private System.Windows.Forms.Button buttonRemoveLang;
         private System.Windows.Forms.Button buttonRemoveTheme;
         private System.Windows.Forms.CheckBox checkBoxMuteAudio;
         private System.Windows.Forms.Label label1;
@@ -144,7 +144,7 @@ namespace alnolio
             this.tabPageSounds = new System.Windows.Forms.TabPage();
             this.label2 = new System.Windows.Forms.Label();
             this.checkBoxMuteAudio = new System.Windows.Forms.CheckBox();
-            this.button2 = new System.Windows.Forms.Button();
+            this.buttonRemoveSound = new System.Windows.Forms.Button();
             this.buttonPreviewSound = new System.Windows.Forms.Button();
             this.buttonDefSound = new System.Windows.Forms.Button();
             this.buttonCancSound = new System.Windows.Forms.Button();
@@ -187,7 +187,7 @@ namespace alnolio
             this.listBoxThemes = new System.Windows.Forms.ListBox();
             this.tabPageLanguage = new System.Windows.Forms.TabPage();
             this.label5 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.buttonRemoveLang = new System.Windows.Forms.Button();
             this.buttonDefLang = new System.Windows.Forms.Button();
             this.buttonCancLang = new System.Windows.Forms.Button();
             this.buttonOkLang = new System.Windows.Forms.Button();
@@ -242,7 +242,7 @@ namespace alnolio
             // 
             this.tabPageSounds.Controls.Add(this.label2);
             this.tabPageSounds.Controls.Add(this.checkBoxMuteAudio);
-            this.tabPageSounds.Controls.Add(this.button2);
+            this.tabPageSounds.Controls.Add(this.buttonRemoveSound);
             this.tabPageSounds.Controls.Add(this.buttonPreviewSound);
             this.tabPageSounds.Controls.Add(this.buttonDefSound);
             this.tabPageSounds.Controls.Add(this.buttonCancSound);
@@ -270,14 +270,14 @@ namespace alnolio
             this.checkBoxMuteAudio.TabIndex = 35;
             this.checkBoxMuteAudio.Text = "Mute Audio";
             // 
-            // button2
+            // buttonRemoveSound
             // 
-            this.button2.Location = new System.Drawing.Point(153, 62);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 17);
-            this.button2.TabIndex = 32;
-            this.button2.Text = "Remove";
-            this.button2.Click += new System.EventHandler(this.RemoveRingtone);
+            this.buttonRemoveSound.Location = new System.Drawing.Point(153, 62);
+            this.buttonRemoveSound.Name = "buttonRemoveSound";
+            this.buttonRemoveSound.Size = new System.Drawing.Size(75, 17);
+            this.buttonRemoveSound.TabIndex = 32;
+            this.buttonRemoveSound.Text = "Remove";
+            this.buttonRemoveSound.Click += new System.EventHandler(this.RemoveRingtone);
             // 
             // buttonPreviewSound
             // 
@@ -635,7 +635,7 @@ namespace alnolio
             // tabPageLanguage
             // 
             this.tabPageLanguage.Controls.Add(this.label5);
-            this.tabPageLanguage.Controls.Add(this.button1);
+            this.tabPageLanguage.Controls.Add(this.buttonRemoveLang);
             this.tabPageLanguage.Controls.Add(this.buttonDefLang);
             this.tabPageLanguage.Controls.Add(this.buttonCancLang);
             this.tabPageLanguage.Controls.Add(this.buttonOkLang);
@@ -654,14 +654,14 @@ namespace alnolio
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(223, 1);
             // 
-            // button1
+            // buttonRemoveLang
             // 
-            this.button1.Location = new System.Drawing.Point(146, 68);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(72, 20);
-            this.button1.TabIndex = 23;
-            this.button1.Text = "Remove";
-            this.button1.Click += new System.EventHandler(this.RemoveLang);
+            this.buttonRemoveLang.Location = new System.Drawing.Point(146, 68);
+            this.buttonRemoveLang.Name = "buttonRemoveLang";
+            this.buttonRemoveLang.Size = new System.Drawing.Size(72, 20);
+            this.buttonRemoveLang.TabIndex = 23;
+            this.buttonRemoveLang.Text = "Remove";
+            this.buttonRemoveLang.Click += new System.EventHandler(this.RemoveLang);
             // 
             // buttonDefLang
             // 

@@ -61,7 +61,7 @@ namespace alnolio.Tests
             Assert.Equal("Play", Ui.Run(() => Ui.Get<Button>(form, "buttonPreviewSound").Text));
 
             Select(form, "listBoxSounds", "RingRing");
-            Ui.Click(form, "button2");
+            Ui.Click(form, "buttonRemoveSound");
             Assert.Equal(Ui.Text("CantRemoveDefaultRing"), Ui.LastMessage);
             Assert.Contains("RingRing", Items(form, "listBoxSounds"));
 
@@ -74,7 +74,7 @@ namespace alnolio.Tests
             Assert.False(Configuration.Mute);
 
             form = Settings(0);
-            Ui.Click(form, "button2");
+            Ui.Click(form, "buttonRemoveSound");
             Assert.Equal(Ui.Text("CantRemoveSelectedRing"), Ui.LastMessage);
             Ui.Click(form, "buttonDefSound");
             Assert.Equal("RingRing", Configuration.RingWaveSelected[Configuration.ringtoneParams.Name]);
@@ -85,7 +85,7 @@ namespace alnolio.Tests
             Ui.Line("hangup");
             Assert.True(Ui.WaitFor(() => Ui.LastMessage != null && Ui.LastMessage.StartsWith(Ui.Text("NotAnswerMessage"))));
             Select(form, "listBoxSounds", "Bell");
-            Ui.Click(form, "button2");
+            Ui.Click(form, "buttonRemoveSound");
             Assert.DoesNotContain("Bell", Items(form, "listBoxSounds"));
             Assert.DoesNotContain("Bell", XmlManagement.GetNameRingtone());
             Assert.False(File.Exists(Path.Combine(Ui.App, "Sounds", "Bell.wav")));
@@ -191,16 +191,16 @@ namespace alnolio.Tests
             Assert.Equal("Esci", Ui.Run(() => Ui.Get<MenuItem>(Ui.Window(), "menuItemExit").Text));
 
             form = Settings(4);
-            Ui.Click(form, "button1");
+            Ui.Click(form, "buttonRemoveLang");
             Assert.Equal(Ui.Text("CantRemoveSelectedLang"), Ui.LastMessage);
             Select(form, "listBoxLanguage", "English");
-            Ui.Click(form, "button1");
+            Ui.Click(form, "buttonRemoveLang");
             Assert.Equal(Ui.Text("CantRemoveDefaultLang"), Ui.LastMessage);
 
             Ui.Click(form, "buttonDefLang");
             Assert.Equal("Exit", Ui.Run(() => Ui.Get<MenuItem>(Ui.Window(), "menuItemExit").Text));
             Select(form, "listBoxLanguage", "Italiano");
-            Ui.Click(form, "button1");
+            Ui.Click(form, "buttonRemoveLang");
             Assert.DoesNotContain("Italiano", XmlManagement.GetNameLanguages());
             Assert.False(File.Exists(Path.Combine(Ui.App, "Languages", "Italiano.xml")));
         }
