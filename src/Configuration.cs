@@ -52,8 +52,8 @@ public static class Configuration
             /// </summary>
             public static readonly string BackgroundColor = "AppBackGroundColor";
             /// <summary>
-            /// This name feeds FormBackgroundColor, which is backed by _tabBackgroundColor, so the
-            /// tab, config and form names all refer to one colour.
+            /// This name feeds FormBackgroundColor, the colour of the settings tabs and the other
+            /// forms.
             /// </summary>
             public static readonly string TabBackgroundColor = "ConfigBackGroundColor";
             public static readonly string ButtonBackgroundColor = "ButtonBackGroundColor";
@@ -216,15 +216,11 @@ public static class Configuration
             set { _tabTextColor = value; }
         }
 
-        private static System.Drawing.Color _tabBackgroundColor;
-        /// <summary>
-        /// The property name differs from its backing field; both refer to the
-        /// ConfigBackGroundColor theme entry.
-        /// </summary>
+        private static System.Drawing.Color _formBackgroundColor;
         public static System.Drawing.Color FormBackgroundColor
         {
-            get { return _tabBackgroundColor; }
-            set { _tabBackgroundColor = value; }
+            get { return _formBackgroundColor; }
+            set { _formBackgroundColor = value; }
         }
 
 
