@@ -48,7 +48,7 @@ namespace alnolio
         /// </summary>
         public static void SetAvailableDevices()
         {
-            Dictionary<string, string> RegInfo = RegistryManage.GetRecursiveKeys("\\SOFTWARE\\Apps\\Selmelix\\alnolio\\DeviceInfo");
+            Dictionary<string, string> RegInfo = RegistryManage.GetRecursiveKeys(RegistryManage.RegKeyDevices);
 
             foreach (KeyValuePair<string, string> i in RegInfo)
             {
@@ -131,9 +131,9 @@ namespace alnolio
             Configuration.DeviceSelected.inputDeviceSelected.deviceName = deviceName.inputDevice;
             // There is no catch here, so a value that does not parse as an integer throws to the
             // caller.
-            Configuration.DeviceSelected.inputDeviceSelected.deviceID = int.Parse(RegistryManage.GetRegKey("\\SOFTWARE\\Apps\\Selmelix\\alnolio","inputDeviceId"));
+            Configuration.DeviceSelected.inputDeviceSelected.deviceID = int.Parse(RegistryManage.GetRegKey(RegistryManage.MainRegkey,"inputDeviceId"));
             Configuration.DeviceSelected.outputDeviceSelected.deviceName = deviceName.outputDevice;
-            Configuration.DeviceSelected.outputDeviceSelected.deviceID = int.Parse(RegistryManage.GetRegKey("\\SOFTWARE\\Apps\\Selmelix\\alnolio", "outputDeviceId"));
+            Configuration.DeviceSelected.outputDeviceSelected.deviceID = int.Parse(RegistryManage.GetRegKey(RegistryManage.MainRegkey, "outputDeviceId"));
         }
 
 

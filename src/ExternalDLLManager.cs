@@ -250,7 +250,7 @@ namespace alnolio
             
             setDLLPath(_libraryPath);
             
-            setDLLSettingsRegistryKey(2, "\\SOFTWARE\\Apps\\Selmelix\\alnolio");
+            setDLLSettingsRegistryKey(2, RegistryManage.MainRegkey);
             unlockDLL(1);
             if (startUpDLL() < 0)
             {                
