@@ -10,7 +10,7 @@ using Xunit;
 namespace alnolio.Tests
 {
     /// <summary>
-    /// The main window's jobs: start, calls, the engine's events, keys, the right menu, the screens
+    /// The main window: start, calls, the engine's events, keys, the right menu, the screens
     /// of the left menu and exit
     /// </summary>
     [Collection("Window")]
